@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class Cloud : EnemyController {
+	
+	void Start () {
+	}
+	
+	void Update () {
+	}
+
+    public void setRandSpawn() {
+        transform.position = new Vector3(13f, Random.Range(-5f, 5f), 2f);
+        int r = Random.Range(0, 2);
+        if(r == 0)
+        {
+            rigidbody2D.velocity = transform.TransformDirection(new Vector3(-15f, 5, 0));
+        }
+        else
+        {
+            rigidbody2D.velocity = transform.TransformDirection(new Vector3(-15f, -5, 0));
+        }
+	}
+
+    public void OnCollisionEnter2D(Collision2D coll)
+    {
+        if (coll.gameObject.tag == "Player")
+        {
+            coll.gameObject.SendMessage("applyDamage", 40);
+            Destroy(gameObject);
+        }
+    }
+}
