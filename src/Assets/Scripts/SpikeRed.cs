@@ -23,12 +23,12 @@ public class SpikeRed : Spike {
 		
 		if(shotTimer >= ammoTimer)
 		{
-			spike = Instantiate (ammo, transform.position - new Vector3(-1.1f,0,0), Quaternion.identity) as GameObject;
+			spike = Instantiate (ammo, transform.position + new Vector3(-1.1f,0,0), Quaternion.identity) as GameObject;
 			spike.rigidbody2D.velocity = new Vector3(-10,0,0);
-			spike = Instantiate (ammo, transform.position - new Vector3(-0.8f,0.8f,0), Quaternion.identity) as GameObject;
+			spike = Instantiate (ammo, transform.position + new Vector3(-0.8f,0.8f,0), Quaternion.identity) as GameObject;
 			spike.rigidbody2D.velocity = new Vector3(-7.07f,7.07f,0);
 			spike.transform.Rotate(new Vector3(0,0,-45));
-			spike = Instantiate (ammo, transform.position - new Vector3(-0.8f,-0.8f,0), Quaternion.identity) as GameObject;
+			spike = Instantiate (ammo, transform.position + new Vector3(-0.8f,-0.8f,0), Quaternion.identity) as GameObject;
 			spike.rigidbody2D.velocity = new Vector3(-7.07f,-7.07f,0);
 			spike.transform.Rotate(new Vector3(0,0,45));
 			shotTimer = 0;

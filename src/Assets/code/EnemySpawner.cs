@@ -112,6 +112,10 @@ public class EnemySpawner : MonoBehaviour {
         {
             Application.LoadLevel("Level_Wall");
         }
+        else if (level == 2)
+        {
+            Application.LoadLevel("Level_Boss");
+        }
     }
 
 	public void spawnEnemies() {
