@@ -206,6 +206,19 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void BossSpawnsBlackBulletsAndCloudsToo() {
+		Game.Start("Level_Boss");
+		Play("1");
+		BossSpawner spawner = Find<BossSpawner>();
+		for (int i = 0; i < 60; i++) {
+			spawner.spawnBullet();
+			spawner.spawnCloud();
+		}
+		Assert.True(Count("BulletBlack(Clone)") > 0);
+		Assert.True(Count("CloudBlack(Clone)") > 0);
+	}
+
+	[Fact]
 	public void BossStopsAtItsPlaceCostsATouchingPlayer100AndShowsTensOfPercent() {
 		Game.Start("Level_Boss");
 		Play("240 Horizontal=1");

@@ -114,7 +114,7 @@ public class BossSpawner : MonoBehaviour {
 
     public void spawnBullet()
     {
-        int r = Random.Range(0, 2);
+        int r = Random.Range(0, 3);
         if (r == 0)
             Object.Instantiate(bulletBlue);
         else if(r == 1)
@@ -152,7 +152,7 @@ public class BossSpawner : MonoBehaviour {
 
     public void spawnCloud()
     {
-        int r = Random.Range(0, 2);
+        int r = Random.Range(0, 3);
         if (r == 0)
             Object.Instantiate(cloudBlue);
         else if (r == 1)
